@@ -306,8 +306,6 @@ uint32_t PDF2Word(const uint16_t *inFilePath, const uint16_t *outFilePath, uint8
 
 uint32_t PDF2WordOpen(const uint16_t *inFilePath, uint32_t *docID, const uint16_t *templateFilePath, const char *password)
 {
-	if(!docID)
-		return PCVWrongParam;
 	Document *document = NULL;
 	uint32_t result = CheckTemplate(templateFilePath);
 	if(!result && !(result = OpenDocument(inFilePath, password, &document)))
@@ -323,7 +321,7 @@ uint32_t PDF2WordOpen(const uint16_t *inFilePath, uint32_t *docID, const uint16_
 uint32_t PDF2WordGetPagesNum(uint32_t docID, uint32_t *pagesNum)
 {
 	Document *document = FindDocument(docID);
-	if(!document || !pagesNum)
+	if(!document)
 		return PCVWrongParam;
 	*pagesNum = document->pagesNum;
 	return 0;
