@@ -170,9 +170,15 @@ public abstract class PDF2Word
 		~Document()
 		{
 			// The finalizer uses the same guarded Close, so a document already closed by hand is
-			// not closed twice. Any error from the native close surfaces as an exception thrown on
-			// the finalizer thread, not in the caller's code.
-			Close();
+			// not closed twice. An error from the native close, as after UnInitialize, is dropped
+			// here, because an exception thrown on the finalizer thread ends the whole process.
+			try
+			{
+				Close();
+			}
+			catch(IXRORIO.Exception)
+			{
+			}
 		}
 
 		/// <summary> Returns the number of PDF pages. </summary>

@@ -364,7 +364,9 @@ uint32_t PDF2WordClose(uint32_t docID)
 	return documents && g_hash_table_remove(documents, GUINT_TO_POINTER(docID)) ? 0 : PCVWrongParam;
 }
 
-/* Initialize never succeeds in the stand-in, so there is nothing to undo. */
+/* Releases the documents still open: a later PDF2WordClose of one reports PCVWrongParam. */
 void PDF2WordUnInitialize(void)
 {
+	if(documents)
+		g_hash_table_remove_all(documents);
 }

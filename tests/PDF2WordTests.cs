@@ -57,7 +57,17 @@ public class PDF2WordTests : IDisposable
 	public void InitializeRefusesKeyAndUnInitializeReachesLibrary()
 	{
 		AssertError(ErrorCode.LMLInvalidPIN, () => PDF2Word.Initialize("any key"));
+		OpenWithoutClose();
 		PDF2Word.UnInitialize();
+		GC.Collect();
+		GC.WaitForPendingFinalizers();
+	}
+
+	/// <summary> Leaves a document open for the finalizer, which closes it after UnInitialize. </summary>
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	private static void OpenWithoutClose()
+	{
+		new PDF2Word.Document(threePages);
 	}
 
 	[Theory]
